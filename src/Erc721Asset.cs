@@ -19,14 +19,12 @@ namespace GarroLio.Lunar.Core
 
         /// <summary>
         /// Holds the parsed form of Metadata. It is filled the first time the getter runs and is
-        /// reused after that.
+        /// reused until Metadata changes.
         /// </summary>
         private StructuredMetadata structuredMetadata;
 
         /// <summary>
-        /// Lookups are case-insensitive here, and serialization writes indented JSON. The getter
-        /// below deserializes without these options, so it falls back to the serializer's default,
-        /// case-sensitive matching.
+        /// Lookups are case-insensitive here, and serialization writes indented JSON.
         /// </summary>
         private JsonSerializerOptions jsonOptions = new() { WriteIndented = true, PropertyNameCaseInsensitive = true };
 
@@ -46,16 +44,14 @@ namespace GarroLio.Lunar.Core
         {
             get
             {
-                // Parsing happens only once. Later changes to Metadata do not reset this cache, so
-                // after such a change the getter keeps returning the older object.
+                // Parsing happens once per value of Metadata; setting Metadata resets this cache.
                 if (structuredMetadata == null)
                 {
                     try
                     {
-                        // This throws when Metadata is null or not valid JSON, and the catch below
-                        // handles that case. Input that is the JSON literal null returns null
-                        // without throwing, and the next line would then fail on it.
-                        structuredMetadata = JsonSerializer.Deserialize<StructuredMetadata>(Metadata);
+                        // This throws when Metadata is null or not valid JSON, or is the JSON
+                        // literal null, and the catch below handles that case.
+                        structuredMetadata = JsonSerializer.Deserialize<StructuredMetadata>(Metadata, jsonOptions) ?? throw new JsonException();
                     }
                     catch
                     {
@@ -131,9 +127,9 @@ namespace GarroLio.Lunar.Core
         /// </summary>
         public string Metadata
         {
-            // Setting this directly does not clear the cached StructuredMetadata.
+            // Setting this to a new value clears the cached StructuredMetadata.
             get { return _metadata; }
-            set { Set(() => Metadata, ref _metadata, value); }
+            set { if (Set(() => Metadata, ref _metadata, value)) structuredMetadata = null; }
         }
 
         /// <summary>
