@@ -22,6 +22,7 @@ public class AssetCollectionChain : DbObservableObject, IIdentifiable<Guid>, IAc
     private Guid _createdById;
     private DateTimeOffset _dateCreated;
     private DateTimeOffset? _dateUpdated;
+    private string? _displayName;
     private Guid _id;
     private bool _isActive;
     private bool _isVisible;
@@ -45,7 +46,10 @@ public class AssetCollectionChain : DbObservableObject, IIdentifiable<Guid>, IAc
     /// <summary>
     /// Gets or sets the display name.
     /// </summary>
-    public string? DisplayName { get; set; }
+    public string? DisplayName
+    {
+        get => _displayName; set => Set(() => DisplayName, ref _displayName, value);
+    }
 
     /// <inheritdoc/>
     public Guid Id
